@@ -86,7 +86,15 @@ namespace Butterfly_Display_Tool
             byte[] help = new byte[2];
             byte[] buffer = new byte[257];
             byte response;
-            serialPort1.Open();
+            try
+            {
+                serialPort1.Open();
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show("Error: " + err.Message, this.Text);
+                System.Environment.Exit(0);
+            }
             // Reads time out after 2 s. The first wait loop swallows those timeouts, so it waits
             // for 0x3E indefinitely.
             serialPort1.ReadTimeout = 2000;
