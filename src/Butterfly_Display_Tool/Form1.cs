@@ -83,7 +83,7 @@ namespace Butterfly_Display_Tool
         {
             byte[] trans = new byte[1];
             trans[0] = 0x3c;
-            byte[] help = new byte[2];
+            byte[] header = new byte[2];
             byte[] buffer = new byte[257];
             byte response;
             try
@@ -214,48 +214,48 @@ namespace Butterfly_Display_Tool
 
                     if (type == 0)
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_PVC_LS020, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_PVC_LS020, pos, header, 0, 2);
                     }
                     else if (type == 2)
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_BD57_ALU_LS020, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_BD57_ALU_LS020, pos, header, 0, 2);
                     }
                     else if (type == 3)
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_BD57_ALU_LPH88, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_BD57_ALU_LPH88, pos, header, 0, 2);
                     }
                     else if (type == 4)
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_PVC_LPH88, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_PVC_LPH88, pos, header, 0, 2);
                     }
                     else if (type == 5)
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_BDX_ALU_LS020, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_BDX_ALU_LS020, pos, header, 0, 2);
                     }
                     else if (type == 6)
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_BD57_ALU_LPH88_WD, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_BD57_ALU_LPH88_WD, pos, header, 0, 2);
                     }
                     else if (type == 7)
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_BDX_ALU_LS020_WD, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_BDX_ALU_LS020_WD, pos, header, 0, 2);
                     }
                     else if (type == 8)
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_BD57_ALU_LS020_WD, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_BD57_ALU_LS020_WD, pos, header, 0, 2);
                     }
                     else
                     {
-                        Array.Copy(Firmware.FlarmDisplay_295_BDX_ALU_LPH88_WD, pos, help, 0, 2);
+                        Array.Copy(Firmware.FlarmDisplay_295_BDX_ALU_LPH88_WD, pos, header, 0, 2);
                         
                     }
                     // Each block is a 2-byte header plus 257 data bytes, 259 in all; after three
                     // blocks pos is 777.
                     pos+=2;
-                    serialPort1.Write(help, 0, 2);
+                    serialPort1.Write(header, 0, 2);
                     // An FF FF header ends the image. It is still sent, but no data or
                     // acknowledgement follows it.
-                    if (help[0] == 0xff && help[1] == 0xff)
+                    if (header[0] == 0xff && header[1] == 0xff)
                     {
                         break;
                     }
