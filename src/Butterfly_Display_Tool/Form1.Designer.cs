@@ -30,7 +30,7 @@ namespace Butterfly_Display_Tool
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
-            this.buttonOpenFNet = new System.Windows.Forms.Button();
+            this.buttonUpdate = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.openFileDialogFNet = new System.Windows.Forms.OpenFileDialog();
@@ -40,15 +40,15 @@ namespace Butterfly_Display_Tool
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
-            // buttonOpenFNet
+            // buttonUpdate
             // 
-            this.buttonOpenFNet.Location = new System.Drawing.Point(10, 160);
-            this.buttonOpenFNet.Name = "buttonOpenFNet";
-            this.buttonOpenFNet.Size = new System.Drawing.Size(84, 26);
-            this.buttonOpenFNet.TabIndex = 2;
-            this.buttonOpenFNet.Text = "Update Display";
-            this.buttonOpenFNet.UseVisualStyleBackColor = true;
-            this.buttonOpenFNet.Click += new System.EventHandler(this.buttonOpenFNet_Click);
+            this.buttonUpdate.Location = new System.Drawing.Point(10, 160);
+            this.buttonUpdate.Name = "buttonUpdate";
+            this.buttonUpdate.Size = new System.Drawing.Size(84, 26);
+            this.buttonUpdate.TabIndex = 2;
+            this.buttonUpdate.Text = "Update Display";
+            this.buttonUpdate.UseVisualStyleBackColor = true;
+            this.buttonUpdate.Click += new System.EventHandler(this.buttonUpdate_Click);
             // 
             // progressBar1
             // 
@@ -97,7 +97,7 @@ namespace Butterfly_Display_Tool
             this.Controls.Add(this.labelStatus);
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.progressBar1);
-            this.Controls.Add(this.buttonOpenFNet);
+            this.Controls.Add(this.buttonUpdate);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -112,7 +112,7 @@ namespace Butterfly_Display_Tool
 
         #endregion
 
-        private System.Windows.Forms.Button buttonOpenFNet;
+        private System.Windows.Forms.Button buttonUpdate;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.OpenFileDialog openFileDialogFNet;

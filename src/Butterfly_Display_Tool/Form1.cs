@@ -8,7 +8,7 @@ namespace Butterfly_Display_Tool
 {
     public partial class Form1 : Form
     {
-        private Thread updateFNThread;
+        private Thread updateThread;
         GetCom getcom;
         /// <summary>
         /// Variant code read during the handshake. It stays 0 unless the display reports another
@@ -48,7 +48,7 @@ namespace Butterfly_Display_Tool
             getcom.ShowDialog();
          }
 
-        private void buttonOpenFNet_Click(object sender, EventArgs e)
+        private void buttonUpdate_Click(object sender, EventArgs e)
         {
             labelStatus.Text = ("Waiting for Display...");
             // A new port object is built on each click from the port chosen in GetCom, at 38400
@@ -67,11 +67,11 @@ namespace Butterfly_Display_Tool
   
             // The thread starts before the message box below, so it is already listening for the
             // display while that dialog blocks the UI thread.
-            updateFNThread = new Thread(upload);
-            updateFNThread.IsBackground = true;
-            updateFNThread.Start();
+            updateThread = new Thread(upload);
+            updateThread.IsBackground = true;
+            updateThread.Start();
             buttonCancel.Enabled = true;
-            buttonOpenFNet.Enabled = false;
+            buttonUpdate.Enabled = false;
             progressBar1.Style = ProgressBarStyle.Marquee;
 			progressBar1.Value = 2;
             progressBar1.MarqueeAnimationSpeed = 100;
@@ -332,18 +332,18 @@ namespace Butterfly_Display_Tool
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            // Cancel is enabled only after the thread is created, so updateFNThread is set here.
+            // Cancel is enabled only after the thread is created, so updateThread is set here.
             // The program exits after this check in either case.
-            if (updateFNThread.IsAlive){
+            if (updateThread.IsAlive){
                 try
                 {
-                    updateFNThread.Abort();
+                    updateThread.Abort();
                     serialPort1.Close();
                 }
                 catch
                 { }
                 buttonCancel.Enabled     = false;
-                buttonOpenFNet.Enabled   = true;
+                buttonUpdate.Enabled     = true;
                 labelStatus.Text = "";
                 progressBar1.Style = ProgressBarStyle.Blocks;
                 progressBar1.Value = 0;
