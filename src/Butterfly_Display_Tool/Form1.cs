@@ -41,7 +41,7 @@ namespace Butterfly_Display_Tool
             }
             catch
             {
-                System.Windows.Forms.MessageBox.Show("Error: Reading COM ports!", this.Text);
+                MessageBox.Show("Error: Reading COM ports!", this.Text);
                 System.Environment.Exit(0);
             }
 
@@ -50,7 +50,7 @@ namespace Butterfly_Display_Tool
 
         private void buttonUpdate_Click(object sender, EventArgs e)
         {
-            labelStatus.Text = ("Waiting for Display...");
+            labelStatus.Text = "Waiting for Display...";
             // A new port object is built on each click from the port chosen in GetCom, at 38400
             // baud, 8 data bits, no parity and one stop bit.
             serialPort1 = new SerialPort(getcom.comboBox1.Text, 38400, Parity.None, 8, StopBits.One);
@@ -207,7 +207,7 @@ namespace Butterfly_Display_Tool
 
             try
             {
-                labelStatus.Text = ("Uploading Data...");
+                labelStatus.Text = "Uploading Data...";
                 int pos = 0;
                 while (true){
                     progressBar1.Value = pos;
@@ -306,7 +306,7 @@ namespace Butterfly_Display_Tool
                         response = (byte)serialPort1.ReadByte();   
                         if (response == 0x45 || response == 0x43)
                         {
-                            System.Windows.Forms.MessageBox.Show("Error : Data upload.\nPlease restart this program\nand Your Butterfly Display!", this.Text);
+                            MessageBox.Show("Error : Data upload.\nPlease restart this program\nand Your Butterfly Display!", this.Text);
                             System.Environment.Exit(0);
                         }
                     } while (response != 0x23);
